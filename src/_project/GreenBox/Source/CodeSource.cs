@@ -1,6 +1,7 @@
 using System;
 using System.IO.Ports;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace EasyControllApp
@@ -112,6 +113,8 @@ namespace EasyControllApp
                 }
                 comPort.Open();
                 comPort.DataReceived += new SerialDataReceivedEventHandler(DataReceivedHandler);
+                if (Type.GetType("Mono.Runtime") != null)           // Mono never raises DataReceived.
+                    new Thread(ReadOnMono) { IsBackground = true }.Start();
             }
             catch (Exception e)
             {
@@ -137,6 +140,25 @@ namespace EasyControllApp
             }
 
             return String.Format("{0} Closed\r\n", comPort.PortName);
+        }
+
+        // Method reads the port on Mono while it is open, in place of the DataReceived event.
+        private void ReadOnMono()
+        {
+            try
+            {
+                while (comPort.IsOpen)
+                {
+                    if (comPort.BytesToRead > 0)
+                        DataReceivedHandler(comPort, null);
+                    else
+                        Thread.Sleep(10);
+                }
+            }
+            catch (Exception e)
+            {
+                System.Diagnostics.Debug.Print(e.Message);
+            }
         }
 
         // The method returns the value of the connection of the serial port.
@@ -627,6 +649,7 @@ namespace EasyControllApp
             Main.E_ConfigSensor_С[NumberSensor] = InputBytes[23 + Quantity];
 
             // Code for NameSensor!
+            Main.E_NameSensor[NumberSensor] = "";
             for (int j = 24; j <= 42; j++)
             {
                 if (InputBytes[j + Quantity] != "#")
@@ -823,6 +846,7 @@ namespace EasyControllApp
 
                     Main.ParsingCompleted = true;
                     Main.ComplitUploadDataFromController = true;
+                    onMessageReceived(inputMessage);
 
                 }
             }
