@@ -86,11 +86,13 @@ namespace EasyControllApp.Tests
                 ((Button)WindowsTests.Find(main, "Connect")).PerformClick();
                 Assert.Equal(controller.Port + " Opened \r\n", status.Text);
 
-                WaitFor(() => status.Text == "Контроллер подключен, версия прошивки: 3.7");
+                var version = WindowsTests.Find(main, "Controller");
+                WaitFor(() => version.Text == "Контроллер подключен, версия прошивки: 3.7");
                 Assert.True(Main.ConnectingToController);
 
                 ((Button)WindowsTests.Find(main, "Disconnect")).PerformClick();
                 Assert.Equal(controller.Port + " Closed\r\n", status.Text);
+                Assert.Empty(version.Text);
             }
         }
 

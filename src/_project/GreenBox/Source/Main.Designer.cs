@@ -22,6 +22,7 @@ namespace EasyControllApp
             this.Connect = new System.Windows.Forms.Button();
             this.Disconnect = new System.Windows.Forms.Button();
             this.Status = new System.Windows.Forms.Label();
+            this.Controller = new System.Windows.Forms.Label();
             this.OpenExecModules = new System.Windows.Forms.Button();
             this.OpenConfigGroup = new System.Windows.Forms.Button();
             this.OpenTerminal = new System.Windows.Forms.Button();
@@ -88,8 +89,14 @@ namespace EasyControllApp
             // 
             this.Status.Location = new System.Drawing.Point(12, 75);
             this.Status.Name = "Status";
-            this.Status.Size = new System.Drawing.Size(358, 40);
+            this.Status.Size = new System.Drawing.Size(358, 20);
             this.Status.Text = "Не подключен";
+            // 
+            // Controller
+            // 
+            this.Controller.Location = new System.Drawing.Point(12, 97);
+            this.Controller.Name = "Controller";
+            this.Controller.Size = new System.Drawing.Size(358, 20);
             // 
             // OpenExecModules
             // 
@@ -131,6 +138,7 @@ namespace EasyControllApp
             this.Controls.Add(this.Connect);
             this.Controls.Add(this.Disconnect);
             this.Controls.Add(this.Status);
+            this.Controls.Add(this.Controller);
             this.Controls.Add(this.OpenExecModules);
             this.Controls.Add(this.OpenConfigGroup);
             this.Controls.Add(this.OpenTerminal);
@@ -149,6 +157,7 @@ namespace EasyControllApp
         private System.Windows.Forms.Button Connect;
         private System.Windows.Forms.Button Disconnect;
         private System.Windows.Forms.Label Status;
+        private System.Windows.Forms.Label Controller;
         private System.Windows.Forms.Button OpenExecModules;
         private System.Windows.Forms.Button OpenConfigGroup;
         private System.Windows.Forms.Button OpenTerminal;

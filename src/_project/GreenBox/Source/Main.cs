@@ -112,6 +112,7 @@ namespace EasyControllApp
         private void Disconnect_Click(object sender, EventArgs e)
         {
             Status.Text = serialComPort.Close();
+            Controller.Text = "";
         }
 
         // Callback of the serial link: shows the controller's firmware version in the window's thread.
@@ -120,7 +121,7 @@ namespace EasyControllApp
             BeginInvoke(new Action(() =>
             {
                 if (ConnectingToController)
-                    Status.Text = "Контроллер подключен, версия прошивки: " + VersionFirmwareController;
+                    Controller.Text = "Контроллер подключен, версия прошивки: " + VersionFirmwareController;
             }));
         }
 
