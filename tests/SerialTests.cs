@@ -49,8 +49,9 @@ namespace EasyControllApp.Tests
         }
 
         // Opens the controller's port as Main does and sends the connection request `requests` times,
-        // each time waiting for the controller's whole answer; returns the messages that the callback got.
-        static List<string> Exchange(string[] lines, int requests = 1, SerialComPort.ReceiveCallback deregistered = null)
+        // each time waiting for the controller's whole answer, but for `lost` lines that fail to parse;
+        // returns the messages that the callback got.
+        static List<string> Exchange(string[] lines, int requests = 1, SerialComPort.ReceiveCallback deregistered = null, int lost = 0)
         {
             var received = new List<string>();
             var port = new SerialComPort();
@@ -66,7 +67,7 @@ namespace EasyControllApp.Tests
                 for (int i = 1; i <= requests; i++)
                 {
                     port.SendLine("g" + "\n");
-                    WaitFor(() => { lock (received) return received.Count == i * lines.Length; });
+                    WaitFor(() => { lock (received) return received.Count == i * (lines.Length - lost); });
                 }
                 port.Close();
             }
@@ -142,9 +143,9 @@ namespace EasyControllApp.Tests
         }
 
         [Fact]
-        public void ExecModulesAreReadFromTheirPositionsSkippingField11()
+        public void ExecModulesAreReadFromTheirPositionsSkippingField11EvenAfterAShortLine()
         {
-            Exchange(new[] { Positions("m", 723) });
+            Exchange(new[] { Positions("m", 48), Positions("m", 723) }, lost: 1);
 
             foreach (var module in new[] { 1, 16 })
             {
@@ -170,13 +171,13 @@ namespace EasyControllApp.Tests
         }
 
         [Fact]
-        public void SensorsAreTranslatedWithTheirDefaultsAndNamesAreNotDoubled()
+        public void SensorsAreTranslatedWithTheirDefaultsAndNamesAreNotDoubledEvenAfterAShortLine()
         {
             const string first = "1 4 125 1 2 16 41 42 43 44 45 46 47 48 1 30 1 40 7 8 9 G r e e n # # # # # # # # # # # # # # 100 2 1 1 5";
             const string last = "0 12 67 9 10 11 51 52 53 54 55 56 57 58 0 5 0 11 4 5 6 R o o f # 1 6 # # # # # # # # # # # # 20 0 7 9 0";
             var line = string.Join(" ", Enumerable.Range(1, 16).Select(i => "s " + i + " 0 " + (i == 16 ? last : first))) + " ";
 
-            Exchange(new[] { line }, 2);
+            Exchange(new[] { "s 1 0 " + first + " ", line }, 2, lost: 1);
 
             Assert.Equal(new[] { "Включен", "BME280", "Температура, влажность и давление", "Группа 1", "Группа 2", "Группа 16",
                 "41", "42", "43", "44", "45", "46", "47", "48", "Ручной", "30", "Включен", "EXT_RUN_STEPPER", "7", "8", "9", "Green",

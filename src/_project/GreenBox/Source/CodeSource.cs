@@ -806,6 +806,7 @@ namespace EasyControllApp
 
                         // Set executive modules.
                         case ("m"):
+                            QuantityExecModules = 0;                   // A short line before may have left it mid-way.
                             for (int i = 1; i <= 16; i++)
                             {
                                 InputConfigExecModules(i, QuantityExecModules);
@@ -820,6 +821,7 @@ namespace EasyControllApp
 
                         // Set configuration sensors!
                         case ("s"):
+                            QuantitySensors = 0;                       // A short line before may have left it mid-way.
                             for (int i = 1; i <= 16; i++)
                             {
                                 InputConfigSensors(i, QuantitySensors);
