@@ -768,7 +768,7 @@ namespace EasyControllApp
         }
 
         // A method manages all data from the COM-port.
-        private void DataReceivedHandler(object time, SerialDataReceivedEventArgs args)
+        private void DataReceivedHandler(object sender, SerialDataReceivedEventArgs args)
         {
             if (comPort.IsOpen == false)                    // Проверяем открыть ли COM-порт.
                 return;
